@@ -38,10 +38,10 @@ public sealed class ChannelItem
         {
             // Checks run from most to least specific, because "FHD" also contains "HD"; "4K HD"
             // yields "4K".
-            var raw = Name.ToUpperInvariant();
-            if (raw.Contains("4K")) return "4K";
-            if (raw.Contains("FHD")) return "FHD";
-            if (raw.Contains("HD")) return "HD";
+            var upperName = Name.ToUpperInvariant();
+            if (upperName.Contains("4K")) return "4K";
+            if (upperName.Contains("FHD")) return "FHD";
+            if (upperName.Contains("HD")) return "HD";
             // Non-live items without a resolution tag show "VOD" rather than "SD".
             if (Kind != ContentKind.Live) return "VOD";
             return "SD";
@@ -55,8 +55,8 @@ public sealed class ChannelItem
             string[] palette = { "#7138B8", "#256B91", "#B43B72", "#2F7C72", "#874EAD", "#4A65B3" };
             // Hash is case-insensitive so "News" and "news" share a colour; masking with
             // int.MaxValue clears the sign bit so the modulo index is never negative.
-            var seed = (Category.GetHashCode(StringComparison.OrdinalIgnoreCase) & int.MaxValue) % palette.Length;
-            return palette[seed];
+            var index = (Category.GetHashCode(StringComparison.OrdinalIgnoreCase) & int.MaxValue) % palette.Length;
+            return palette[index];
         }
     }
 }
